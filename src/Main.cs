@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Html;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using Http;
 using System.IO;
 using System.Web;
@@ -51,6 +51,7 @@ namespace XPathChecking
                 //-- begin use xpath
 
                 var doc = new HtmlDocument();
+                doc.OptionEmptyCollection = true;
                 doc.LoadHtml(content);
                 var root = doc.DocumentNode;
                 //-- get dirt list
