@@ -2,9 +2,12 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using HtmlDocument = HtmlAgilityPack.HtmlDocument;
+using HtmlAgilityPack;
 using Http;
 using System.IO;
+using System.Net;
 using System.Web;
+using System.Xml.XPath;
 
 
 namespace XPathChecking
@@ -28,13 +31,11 @@ namespace XPathChecking
             }
             //-- the url for crawler
             string currentUrl = txtCheckingUrl.Text;
-            // Only an exactly empty box stops here; spaces reach new Uri.
-            if (currentUrl == "")
+            // An empty box, or text that isn't an absolute address, stops here.
+            if (!Uri.TryCreate(currentUrl, UriKind.Absolute, out var uri))
             {
                 return;
             }
-            // The address must be absolute; new Uri throws for other text.
-            var uri = new Uri(currentUrl);
             string host = uri.Host;
             //-- download the html of url
             string content = "";
@@ -43,10 +44,15 @@ namespace XPathChecking
             //-- start crawlering            
             if (txtCheckingUrl.Text != "" && txtCheckingXPath.Text != "")
             {                
-                content = Downloader.Download(txtCheckingUrl.Text.Trim());
-                // Decoding before parsing turns escaped text such as &lt;b&gt; into real tags, so
-                // the expression also matches those.
-                content = HttpUtility.HtmlDecode(content);
+                try
+                {
+                    content = Downloader.Download(txtCheckingUrl.Text.Trim());
+                }
+                catch (WebException ex)
+                {
+                    rtbResult.Text = ex.Message;
+                    return;
+                }
 
                 //-- begin use xpath
 
@@ -55,7 +61,16 @@ namespace XPathChecking
                 doc.LoadHtml(content);
                 var root = doc.DocumentNode;
                 //-- get dirt list
-                var nodes = root.SelectNodes(txtCheckingXPath.Text);
+                HtmlNodeCollection nodes;
+                try
+                {
+                    nodes = root.SelectNodes(txtCheckingXPath.Text);
+                }
+                catch (XPathException ex)
+                {
+                    rtbResult.Text = ex.Message;
+                    return;
+                }
                 var sb = new StringBuilder();
                 int count = 0;
                 foreach (var node in nodes)
@@ -67,7 +82,7 @@ namespace XPathChecking
                     count++;
                 }
 
-                // The joined text is decoded again, so entities left in InnerText show as
+                // The joined text is decoded, so entities left in InnerText show as
                 // characters.
                 rtbResult.Text = HttpUtility.HtmlDecode(sb.ToString());
                 this.Text = "XPath Checking  找到：" + count;

@@ -51,7 +51,7 @@ namespace XPathChecking.Tests
             string url = Serve("<html><body><ul><li> &lt;b&gt;x&lt;/b&gt; </li><li>a &amp; b</li><li>中文</li></ul><p>no</p></body></html>");
             using (var form = Check(url, "//li"))
             {
-                Assert.Equal("x\n" + Separator + "\na & b\n" + Separator + "\n中文\n" + Separator + "\n",
+                Assert.Equal("<b>x</b>\n" + Separator + "\na & b\n" + Separator + "\n中文\n" + Separator + "\n",
                     form.Controls["rtbResult"].Text.Replace("\r", ""));
                 Assert.Equal("XPath Checking  找到：3", form.Text);
             }
@@ -71,11 +71,24 @@ namespace XPathChecking.Tests
         [Theory]
         [InlineData("", "//li")]
         [InlineData("http://127.0.0.1/", "")]
-        public void AnEmptyBoxClearsTheResultAndListsNothing(string url, string xpath)
+        [InlineData("example.com", "//li")]
+        public void AnEmptyBoxOrAnAddressThatIsNotAbsoluteListsNothing(string url, string xpath)
         {
             using (var form = Check(url, xpath))
             {
                 Assert.Equal("", form.Controls["rtbResult"].Text);
+                Assert.Equal("XPath Checking", form.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("localhost:1/page", "//li")]
+        [InlineData("", "//li[")]
+        public void AFailedDownloadOrXPathShowsItsMessageAndCountsNothing(string url, string xpath)
+        {
+            using (var form = Check(url != "" ? url : Serve("<html><body><li>a</li></body></html>"), xpath))
+            {
+                Assert.NotEqual("", form.Controls["rtbResult"].Text);
                 Assert.Equal("XPath Checking", form.Text);
             }
         }
